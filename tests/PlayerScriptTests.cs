@@ -1,0 +1,59 @@
+using UnityEngine;
+using Xunit;
+
+// Each test gets a fresh instance, so a fresh scene from the example.
+public class PlayerScriptTests
+{
+    GameObject player = Program.NewScene();
+    GameObject camera = GameObject.Find("Camera");
+
+    static void RunFrames(int count)
+    {
+        for (int i = 0; i < count; i++)
+        {
+            Engine.RunFrame();
+        }
+    }
+
+    [Fact]
+    public void PlayerMovesRightAndFallsFasterEachFrame()
+    {
+        RunFrames(50);
+        Assert.Equal(5f, player.transform.position.x, 3);
+        Assert.Equal(-0.0001f * 50 * 51 / 2, player.transform.position.y, 4);
+    }
+
+    [Fact]
+    public void CameraMovesRightAtItsHeight()
+    {
+        RunFrames(50);
+        Assert.Equal(5f, camera.transform.position.x, 3);
+        Assert.Equal(0f, camera.transform.position.y);
+    }
+
+    [Fact]
+    public void HoldingSpaceClimbsATenthAFrame()
+    {
+        Input.SetKey(KeyCode.Space, true);
+        RunFrames(2);
+        float y = player.transform.position.y;
+        RunFrames(10);
+        Assert.Equal(y + 10 * (0.1f - 0.0001f), player.transform.position.y, 4);
+    }
+
+    [Fact]
+    public void TouchingAnyPipeDestroysThePlayerAndStopsTheCamera()
+    {
+        foreach (string name in Program.PipeNames)
+        {
+            player = Program.NewScene();
+            camera = GameObject.Find("Camera");
+            GameObject.Find(name).transform.position = player.transform.position;
+            RunFrames(1);
+            Assert.Null(GameObject.Find("Player"));
+            RunFrames(5);
+            Assert.Equal(0.1f, player.transform.position.x);
+            Assert.Equal(0.1f, camera.transform.position.x);
+        }
+    }
+}
