@@ -1,5 +1,5 @@
-// Plays the engine's part: lays out the scene that PlayerScript looks up, then runs one frame for
-// each character of standard input (a space holds Space for that frame).
+// Plays the engine's part: lays out the scene that PlayerScript looks up, then runs one 1/60 s frame
+// for each character of standard input (a space holds Space for that frame).
 using System;
 using UnityEngine;
 
@@ -45,7 +45,7 @@ public static class Program
         while ((key = Console.Read()) != -1)
         {
             Input.SetKey(KeyCode.Space, key == ' ');
-            Engine.RunFrame();
+            Engine.RunFrame(1 / 60f);
             frame++;
             Console.WriteLine($"{frame} {player.transform.position.x} {player.transform.position.y} {camera.transform.position.x}");
             if (GameObject.Find("Player") == null)

@@ -3,7 +3,7 @@ using UnityEngine;
 public partial class PlayerScript : MonoBehaviour
 {
     /// <summary>
-    /// Vertical step of the current frame; nothing sets a starting value, so it begins at 0.
+    /// Vertical move of the current fixed step; nothing sets a starting value, so it begins at 0.
     /// </summary>
     public float speed;
     public GameObject pipe;

@@ -3,8 +3,7 @@ using UnityEngine;
 public partial class PlayerScript : MonoBehaviour
 {
     /// <summary>
-    /// Subtracted from speed every frame, so the downward pull depends on frame rate rather than
-    /// elapsed time.
+    /// Subtracted from speed every fixed step, so the downward pull is the same at any frame rate.
     /// </summary>
     public float acceleration = 0.0001f;
 
@@ -36,19 +35,19 @@ public partial class PlayerScript : MonoBehaviour
         pipe15 = GameObject.Find("Pipe15");
     }
 
-    void Update()
+    void FixedUpdate()
     {
-        // Gravity: vertical speed drops by acceleration each frame. From 0.1 it takes 1000 frames
+        // Gravity: vertical speed drops by acceleration each step. From 0.1 it takes 1000 steps
         // at 0.0001 to reach zero, then goes negative and the player falls.
         speed = speed - acceleration;
-        // The player always advances 0.1 units right per frame; speed is the vertical step for
-        // this frame.
+        // The player always advances 0.1 units right per step; speed is the vertical move for
+        // this step.
         gameObject.transform.Translate(0.1f, speed, 0);
         // The camera moves only horizontally by the same 0.1, so it stays level with the player's
         // forward progress but not its height.
         camera.transform.Translate(0.1f, 0, 0);
-        // Holding the key resets speed every frame it is held, so the player rises at a constant
-        // 0.1 per frame instead of building up speed.
+        // Holding the key resets speed every step it is held, so the player rises at a constant
+        // 0.1 per step instead of building up speed.
         if (Input.GetKey(KeyCode.Space))
         {
             speed = 0.1f;
@@ -78,8 +77,8 @@ public partial class PlayerScript : MonoBehaviour
         // count as a hit.
         if (playerCollider.bounds.Intersects(pipeCollider.bounds))
         {
-            // Destroy takes effect at the end of the frame, so the remaining checks still run and
-            // more than one can match in the same frame.
+            // Destroy takes effect after this step, so the remaining checks still run and
+            // more than one can match in the same step.
             Destroy(gameObject);
         }
         if (playerCollider.bounds.Intersects(pipe2Collider.bounds))

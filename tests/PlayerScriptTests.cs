@@ -7,11 +7,12 @@ public class PlayerScriptTests
     GameObject player = Program.NewScene();
     GameObject camera = GameObject.Find("Camera");
 
-    static void RunFrames(int count)
+    // Frames of one 0.02 s fixed step each, unless deltaTime says otherwise.
+    static void RunFrames(int count, float deltaTime = 0.02f)
     {
         for (int i = 0; i < count; i++)
         {
-            Engine.RunFrame();
+            Engine.RunFrame(deltaTime);
         }
     }
 
@@ -21,6 +22,16 @@ public class PlayerScriptTests
         RunFrames(50);
         Assert.Equal(5f, player.transform.position.x, 3);
         Assert.Equal(-0.0001f * 50 * 51 / 2, player.transform.position.y, 4);
+    }
+
+    [Fact]
+    public void PlayerMovesAsFastAtAnyFrameRate()
+    {
+        RunFrames(4, 1 / 30f);
+        Vector3 at30 = player.transform.position;
+        player = Program.NewScene();
+        RunFrames(16, 1 / 120f);
+        Assert.Equal(at30, player.transform.position);
     }
 
     [Fact]

@@ -144,28 +144,45 @@ namespace UnityEngine
     /// <summary>The stand-in's own: begins an empty scene and runs one frame.</summary>
     public static class Engine
     {
+        static float time, fixedTime;
+
         public static void NewScene()
         {
             GameObject.scene.Clear();
             Object.destroyed.Clear();
             Input.held.Clear();
+            time = fixedTime = 0;
         }
 
         /// <summary>
-        /// Start once on each behaviour before its first Update, then Update on every behaviour,
-        /// then each destroyed object leaves the scene.
+        /// A frame of deltaTime seconds: Start once on each behaviour before its first step, then
+        /// FixedUpdate for each 0.02 s fixed step that the frame completes, then Update. Each
+        /// destroyed object leaves the scene after the step or Update that destroyed it.
         /// </summary>
-        public static void RunFrame()
+        public static void RunFrame(float deltaTime)
         {
-            List<MonoBehaviour> behaviours = GameObject.scene.SelectMany(gameObject => gameObject.components).OfType<MonoBehaviour>().ToList();
-            foreach (MonoBehaviour behaviour in behaviours.Where(behaviour => !behaviour.started))
+            foreach (MonoBehaviour behaviour in Behaviours().Where(behaviour => !behaviour.started))
             {
                 behaviour.started = true;
                 behaviour.Call("Start");
             }
-            foreach (MonoBehaviour behaviour in behaviours)
+            for (time += deltaTime; fixedTime + 0.02f <= time; fixedTime += 0.02f)
             {
-                behaviour.Call("Update");
+                Call("FixedUpdate");
+            }
+            Call("Update");
+        }
+
+        static List<MonoBehaviour> Behaviours()
+        {
+            return GameObject.scene.SelectMany(gameObject => gameObject.components).OfType<MonoBehaviour>().ToList();
+        }
+
+        static void Call(string method)
+        {
+            foreach (MonoBehaviour behaviour in Behaviours())
+            {
+                behaviour.Call(method);
             }
             GameObject.scene.RemoveAll(Object.destroyed.Contains);
             Object.destroyed.Clear();
