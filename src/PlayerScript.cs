@@ -10,7 +10,7 @@ public partial class PlayerScript : MonoBehaviour
     void Start()
     {
         // Every pipe is found by its exact object name in the scene; a renamed or missing object
-        // leaves the field null and the Update lookups below then throw.
+        // leaves the field null and the FixedUpdate lookups below then throw.
         pipe = GameObject.Find("Pipe");
         pipe2 = GameObject.Find("Pipe2");
         pipe3 = GameObject.Find("Pipe3");
